@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Diagnostics.Contracts;
-using DORLEDEX.Mercurial.Helpers;
 
 namespace DORLEDEX.Mercurial
 {

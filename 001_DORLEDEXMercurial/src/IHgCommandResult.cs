@@ -1,4 +1,3 @@
-using DORLEDEX.Mercurial.Helpers;
 
 namespace DORLEDEX.Mercurial
 {

@@ -1,5 +1,6 @@
 using System.IO;
 using IniParser;
+using IniParser.Model;
 
 namespace DORLEDEX.Mercurial
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Diagnostics.Contracts;
-using DORLEDEX.Mercurial.Helpers;
 
 namespace DORLEDEX.Mercurial
 {

@@ -1,4 +1,5 @@
 using IniParser;
+using IniParser.Model;
 
 namespace DORLEDEX.Mercurial
 {

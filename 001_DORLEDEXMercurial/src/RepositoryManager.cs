@@ -5,6 +5,7 @@ using System.Linq;
 using System.Data;
 using System.IO;
 using IniParser;
+using IniParser.Model;
 using DORLEDEX.Mercurial.Properties;
 
 namespace DORLEDEX.Mercurial
@@ -120,7 +121,8 @@ namespace DORLEDEX.Mercurial
                     // A repository without an hgrc throws here instead of producing an empty
                     // configuration.
                     if (!File.Exists(hgrcFile)) throw new FileNotFoundException();
-                    _hgrc = loader.LoadFile(hgrcFile, true);
+                    loader.Parser.Configuration.SkipInvalidLines = true;
+                    _hgrc = loader.ReadFile(hgrcFile);
                 }
                 return _hgrc;
             }

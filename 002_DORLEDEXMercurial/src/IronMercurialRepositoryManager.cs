@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using IniParser;
+using IniParser.Model;
 using DORLEDEX.Mercurial.IronMercurial;
 
 namespace DORLEDEX.Mercurial
@@ -43,7 +44,8 @@ namespace DORLEDEX.Mercurial
                     // getter needs an existing repository.
                     if (!File.Exists(hgrc)) throw new FileNotFoundException();
 
-                    _hgrc = parser.LoadFile(hgrc, true);
+                    parser.Parser.Configuration.SkipInvalidLines = true;
+                    _hgrc = parser.ReadFile(hgrc);
                 }
 
                 return _hgrc;
@@ -107,7 +109,7 @@ namespace DORLEDEX.Mercurial
             // even alongside code 0, counts as failure.
             if (res.ReturnType == null && res.ReturnCode == 0) return HgResult.Success;
 
-            return HgResult.Failure;
+            return HgResult.UnspecifiedError;
         }
 
         public IncomingCommandResult Incoming()

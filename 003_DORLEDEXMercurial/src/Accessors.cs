@@ -98,7 +98,7 @@ namespace DORLEDEX.Mercurial
         ///Gets or sets the HgConfiguration.
         ///</summary>
         [Shadowing("HgConfiguration")]
-        public virtual IniParser.IniData HgConfiguration
+        public virtual IniParser.Model.IniData HgConfiguration
         {
             [Shadowing("get_HgConfiguration@0")]
             get
@@ -107,7 +107,7 @@ namespace DORLEDEX.Mercurial
                 object[] paramValues;
                 paramTypes = new System.Type[0];
                 paramValues = new object[0];
-                return ((IniParser.IniData)(m_privateObject.Invoke("get_HgConfiguration", paramTypes, paramValues)));
+                return ((IniParser.Model.IniData)(m_privateObject.Invoke("get_HgConfiguration", paramTypes, paramValues)));
             }
             [Shadowing("set_HgConfiguration@1")]
             set
@@ -116,7 +116,7 @@ namespace DORLEDEX.Mercurial
                 object[] paramValues;
                 paramTypes = new System.Type[1];
                 paramValues = new object[1];
-                paramTypes[0] = typeof(IniParser.IniData);
+                paramTypes[0] = typeof(IniParser.Model.IniData);
                 paramValues[0] = value;
                 m_privateObject.Invoke("set_HgConfiguration", paramTypes, paramValues);
             }
@@ -374,7 +374,7 @@ namespace DORLEDEX.Mercurial
         ///Gets or sets the HgConfiguration.
         ///</summary>
         [ShadowingAttribute("HgConfiguration")]
-        public IniParser.IniData HgConfiguration
+        public IniParser.Model.IniData HgConfiguration
         {
             [ShadowingAttribute("get_HgConfiguration@0")]
             get
@@ -383,7 +383,7 @@ namespace DORLEDEX.Mercurial
                 object[] paramValues;
                 paramTypes = new System.Type[0];
                 paramValues = new object[0];
-                return ((IniParser.IniData)(m_privateObject.Invoke("get_HgConfiguration", paramTypes, paramValues)));
+                return ((IniParser.Model.IniData)(m_privateObject.Invoke("get_HgConfiguration", paramTypes, paramValues)));
             }
             [ShadowingAttribute("set_HgConfiguration@1")]
             set
@@ -392,7 +392,7 @@ namespace DORLEDEX.Mercurial
                 object[] paramValues;
                 paramTypes = new System.Type[1];
                 paramValues = new object[1];
-                paramTypes[0] = typeof(IniParser.IniData);
+                paramTypes[0] = typeof(IniParser.Model.IniData);
                 paramValues[0] = value;
                 m_privateObject.Invoke("set_HgConfiguration", paramTypes, paramValues);
             }
@@ -592,14 +592,14 @@ namespace DORLEDEX.Mercurial
         ///Gets or sets the _hgrc.
         ///</summary>
         [ShadowingAttribute("_hgrc")]
-        public IniParser.IniData _hgrc
+        public IniParser.Model.IniData _hgrc
         {
             get
             {
                 // Reads the private field directly, skipping any logic in the HgConfiguration
                 // getter, so the value can differ from what the property reports, for example
                 // before the property has loaded it.
-                return ((IniParser.IniData)(m_privateObject.GetField("_hgrc")));
+                return ((IniParser.Model.IniData)(m_privateObject.GetField("_hgrc")));
             }
             set
             {

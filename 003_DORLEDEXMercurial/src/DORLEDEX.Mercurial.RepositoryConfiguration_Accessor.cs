@@ -1,6 +1,7 @@
 namespace DORLEDEX.Mercurial
 {
     using IniParser;
+    using IniParser.Model;
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     
     

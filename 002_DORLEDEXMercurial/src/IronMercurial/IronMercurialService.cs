@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using IronPython.Hosting;
 using IronPython.Runtime;
+using List = IronPython.Runtime.PythonList;
 using IronPython.Runtime.Exceptions;
 using Microsoft.Scripting.Hosting;
 
@@ -111,7 +112,7 @@ namespace DORLEDEX.Mercurial.IronMercurial
             // By Python convention argv[0] is the script path, and the command's words follow it.
             var _Argv = new List { Path.Combine(_runPath.FullName, @"Scripts\hg.py") };
 
-            _Argv.extend(argv);
+            _Argv.extend(new PythonTuple(argv));
 
             // python performs an exit() call which normally shut's down the whole app. I'm trapping
             // that because this process IS a host so shutting down makes no sense.
