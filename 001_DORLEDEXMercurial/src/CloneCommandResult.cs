@@ -21,8 +21,8 @@ namespace DORLEDEX.Mercurial
         {
             get
             {
-                // Always reports Success (0), whatever the process exit code.
-                return HgResult.Success;
+                // Exit 0 gives Success (0); a failed clone gives hg's non-zero exit status.
+                return HgResult.Success + this.HgProcess.ExitCode;
             }
         }
     }

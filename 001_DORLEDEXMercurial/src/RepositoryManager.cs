@@ -177,9 +177,6 @@ namespace DORLEDEX.Mercurial
             {
                 result.StartInfo.RedirectStandardInput = true;
                 result.Start();
-                // WaitForInputIdle needs a process with a message loop and a window. A console
-                // process started without one can make it throw.
-                result.WaitForInputIdle();
             }
             else
             {

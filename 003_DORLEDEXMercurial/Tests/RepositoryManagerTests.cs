@@ -1,10 +1,46 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 
 namespace DORLEDEX.Mercurial.Tests
 {
+    /// <summary>
+    /// Each job of RepositoryManager, run through the real hg.
+    /// </summary>
     public class RepositoryManagerTests
     {
+        [Fact]
+        public void CreateTakesTheGivenPathAndGivesNullWhenItNamesNoFile()
+        {
+            DirectoryInfo folder = Hg.NewFolder();
+
+            Assert.Equal(Hg.Executable, RepositoryManager.Create(folder, Hg.Executable).ExecutableInfo.FullName);
+            Assert.Null(RepositoryManager.Create(folder, Path.Combine(folder.FullName, "hg.exe")));
+        }
+
+        [Fact]
+        public void CreateFindsHgThroughThePathVariable()
+        {
+            DirectoryInfo bin = Hg.NewFolder();
+            string link = Path.Combine(bin.FullName, "hg.exe");
+            File.CreateSymbolicLink(link, Hg.Executable);
+            string saved = Environment.GetEnvironmentVariable("Path");
+            Environment.SetEnvironmentVariable("Path", "/no/such/folder;;" + bin.FullName + "/");
+            try
+            {
+                DirectoryInfo folder = Hg.NewFolder();
+                RepositoryManager manager = RepositoryManager.Create(folder);
+
+                Assert.Equal(link, manager.ExecutableInfo.FullName);
+                Assert.Equal(HgResult.InitSuccess, manager.Init(folder));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("Path", saved);
+            }
+        }
+
         [Fact]
         public void InitMakesARepository()
         {
@@ -13,6 +49,213 @@ namespace DORLEDEX.Mercurial.Tests
 
             Assert.Equal(HgResult.InitSuccess, manager.Init(folder));
             Assert.True(Directory.Exists(Path.Combine(folder.FullName, ".hg")));
+        }
+
+        [Fact]
+        public void AddFilesAddsThem()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            DirectoryInfo repository = manager.RepositoryLocation;
+            var files = new[] { new FileInfo(Path.Combine(repository.FullName, "a b.txt")), new FileInfo(Path.Combine(repository.FullName, "c.txt")) };
+            foreach (FileInfo file in files) File.WriteAllText(file.FullName, file.Name);
+
+            Assert.Equal(HgResult.AddFileSuccess, manager.Add(repository, files));
+            Assert.Equal("A a b.txt\nA c.txt\n", Hg.Run(repository, "status"));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AddDirectoryAddsItsFiles(bool recursively)
+        {
+            RepositoryManager manager = Hg.NewManager();
+            DirectoryInfo repository = manager.RepositoryLocation;
+            DirectoryInfo sub = repository.CreateSubdirectory("sub");
+            sub.CreateSubdirectory("deeper");
+            File.WriteAllText(Path.Combine(sub.FullName, "top.txt"), "top");
+            File.WriteAllText(Path.Combine(sub.FullName, "deeper", "low.txt"), "low");
+
+            Assert.Equal(HgResult.AddFileSuccess, manager.Add(repository, sub, recursively));
+            Assert.Contains("A sub/top.txt\n", Hg.Run(repository, "status"));
+        }
+
+        [Fact]
+        public void CommitAllChangesCommitsThenFindsNoChanges()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            DirectoryInfo repository = manager.RepositoryLocation;
+            var file = new FileInfo(Path.Combine(repository.FullName, "a.txt"));
+            File.WriteAllText(file.FullName, "a");
+            manager.Add(repository, new[] { file });
+
+            Assert.Equal(HgResult.CommitFileSuccess, manager.CommitAllChanges(repository, "Say \"hello\" to C:\\dir\\"));
+            Assert.Equal("Say \"hello\" to C:\\dir\\", Hg.Run(repository, "log", "-T", "{desc}"));
+            Assert.Equal(HgResult.CommitNoChangesFound, manager.CommitAllChanges(repository, "Nothing"));
+        }
+
+        [Fact]
+        public void CloneFromAFolder()
+        {
+            DirectoryInfo source = Hg.NewRepository();
+            DirectoryInfo target = Hg.NewFolder();
+
+            Assert.Equal(HgResult.Success, RepositoryManager.Create(target, Hg.Executable).Clone(source.FullName, null, null));
+            Assert.Equal("first", File.ReadAllText(Path.Combine(target.FullName, "first.txt")));
+        }
+
+        [Fact]
+        public void CloneOverHttp()
+        {
+            DirectoryInfo source = Hg.NewRepository();
+            DirectoryInfo target = Hg.NewFolder();
+            using (var server = new HgServer(source))
+            {
+                Assert.Equal(HgResult.Success, RepositoryManager.Create(target, Hg.Executable).Clone(server.Url, null, null));
+            }
+            Assert.Equal("first", File.ReadAllText(Path.Combine(target.FullName, "first.txt")));
+        }
+
+        [Fact]
+        public void CloneFromNowhereIsNoSuccess()
+        {
+            DirectoryInfo target = Hg.NewFolder();
+            string nowhere = Path.Combine(target.FullName, "no-such-repository");
+
+            Assert.NotEqual(HgResult.Success, RepositoryManager.Create(target, Hg.Executable).Clone(nowhere, null, null));
+        }
+
+        [Fact]
+        public void IncomingTellsWhetherTheSourceHasChanges()
+        {
+            DirectoryInfo source = Hg.NewRepository();
+            RepositoryManager clone = RepositoryManager.Create(Hg.NewFolder(), Hg.Executable);
+            clone.Clone(source.FullName, null, null);
+
+            Assert.False(clone.Incoming().HasChanges);
+            Hg.Commit(source, "second.txt", "second");
+            Assert.True(clone.Incoming().HasChanges);
+        }
+
+        [Fact]
+        public void PullBringsTheNewFile()
+        {
+            DirectoryInfo source = Hg.NewRepository();
+            RepositoryManager clone = RepositoryManager.Create(Hg.NewFolder(), Hg.Executable);
+            clone.Clone(source.FullName, null, null);
+            Hg.Commit(source, "second.txt", "second");
+
+            Assert.Equal(HgResult.CommitFileSuccess, clone.Pull());
+            Assert.Equal("second", File.ReadAllText(Path.Combine(clone.RepositoryLocation.FullName, "second.txt")));
+        }
+
+        [Fact]
+        public void HgConfigurationIsReadAndWritten()
+        {
+            DirectoryInfo source = Hg.NewRepository();
+            RepositoryManager clone = RepositoryManager.Create(Hg.NewFolder(), Hg.Executable);
+            clone.Clone(source.FullName, null, null);
+
+            var configuration = clone.HgConfiguration;
+            Assert.Equal(source.FullName, configuration["paths"]["default"]);
+            configuration["ui"]["username"] = "Tester <tester@example.org>";
+            clone.HgConfiguration = configuration;
+
+            Assert.Equal("Tester <tester@example.org>\n", Hg.Run(clone.RepositoryLocation, "config", "ui.username"));
+            Assert.Equal(source.FullName + "\n", Hg.Run(clone.RepositoryLocation, "config", "paths.default"));
+        }
+
+        [Fact]
+        public void HgConfigurationOfARepositoryWithoutHgrcIsNotFound()
+        {
+            RepositoryManager manager = Hg.NewManager();
+
+            Assert.Throws<FileNotFoundException>(() => manager.HgConfiguration);
+        }
+
+        [Fact]
+        public void LogCommandFollowsTheHistory()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            Hg.Commit(manager.RepositoryLocation, "a.txt", "a");
+            LogCommand command = LogCommand.CreateCommand(manager.RepositoryLocation);
+            command.Follow = true;
+
+            IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
+
+            Assert.Equal((HgResult)800, result.ExitCode);
+            Assert.Contains("files:       a.txt", result.ResultData);
+        }
+
+        [Fact]
+        public void GlobalFlagsReachHg()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            Hg.Commit(manager.RepositoryLocation, "a.txt", "a");
+            LogCommand command = LogCommand.CreateCommand(manager.RepositoryLocation);
+            command.Debug = command.Traceback = command.Time = command.Profile = true;
+
+            IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
+
+            Assert.Equal((HgResult)800, result.ExitCode);
+            Assert.Contains("phase:", result.ResultData);
+            Assert.Contains("dispatch.py", result.ErrorData);
+            Assert.Contains("time: real", result.ErrorData);
+        }
+
+        [Fact]
+        public void CatCommandPrintsARevision()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            Hg.Commit(manager.RepositoryLocation, "a.txt", "old");
+            File.WriteAllText(Path.Combine(manager.RepositoryLocation.FullName, "a.txt"), "new");
+            CatCommand command = CatCommand.CreateCommand(manager.RepositoryLocation);
+            command.Revision = "0";
+
+            IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
+
+            Assert.Equal((HgResult)900, result.ExitCode);
+            Assert.Equal("old", result.ResultData);
+        }
+
+        [Fact]
+        public void AddDirectoryCommandAddsTheDirectory()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            DirectoryInfo sub = manager.RepositoryLocation.CreateSubdirectory("sub dir");
+            File.WriteAllText(Path.Combine(sub.FullName, "a.txt"), "a");
+            AddDirectoryCommand command = AddDirectoryCommand.CreateCommand(manager.RepositoryLocation, sub, true);
+
+            IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
+
+            Assert.Equal(HgResult.AddFileSuccess, result.ExitCode);
+            Assert.Equal("A sub dir/a.txt\n", Hg.Run(manager.RepositoryLocation, "status"));
+        }
+
+        [Fact]
+        public void FooCommandIsRefusedByHg()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            FooCommand command = FooCommand.CreateCommand(manager.RepositoryLocation);
+
+            IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
+
+            Assert.Equal((HgResult)(300 + 255), result.ExitCode);
+            Assert.Contains("unknown command 'foo'", result.ErrorData);
+        }
+
+        [Fact]
+        public void InteractiveCommandComesBackRunningWithItsInputOpen()
+        {
+            RepositoryManager manager = Hg.NewManager();
+            Hg.Commit(manager.RepositoryLocation, "a.txt", "a");
+            LogCommand command = LogCommand.CreateCommand(manager.RepositoryLocation);
+            command.Interactive = true;
+
+            Process process = manager.RunSynchronousCommand(command);
+            process.StandardInput.Close();
+            process.WaitForExit();
+
+            Assert.Equal((HgResult)800, command.GetCommandResult(process).ExitCode);
         }
     }
 }
