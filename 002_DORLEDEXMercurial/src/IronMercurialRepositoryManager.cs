@@ -8,8 +8,8 @@ using DORLEDEX.Mercurial.IronMercurial;
 namespace DORLEDEX.Mercurial
 {
     /// <summary>
-    /// Clones a repository into RepositoryLocation and reads or writes its .hg\hgrc settings file;
-    /// every other action throws NotImplementedException.
+    /// Runs Mercurial commands in-process through IronMercurialService and reads or writes a
+    /// repository's .hg\hgrc settings file; Incoming throws NotImplementedException.
     /// </summary>
     public class IronMercurialRepositoryManager : IRepositoryManager
     {
@@ -68,7 +68,8 @@ namespace DORLEDEX.Mercurial
 
         public HgResult Init(DirectoryInfo repoInfo)
         {
-            throw new NotImplementedException();
+            Trace.WriteLine("Preparing to call `hg init`", "Repository Manager");
+            return Execute(new InitCommand(repoInfo));
         }
 
         public HgResult Clone(string repositoryUrl)
@@ -119,22 +120,48 @@ namespace DORLEDEX.Mercurial
 
         public HgResult Pull()
         {
-            throw new NotImplementedException();
+            Trace.WriteLine("Preparing to call `hg pull`", "Repository Manager");
+            return Execute(PullCommand.CreateCommand(RepositoryLocation));
         }
 
         public HgResult CommitAllChanges(DirectoryInfo repoInfo, string commitMessage)
         {
-            throw new NotImplementedException();
+            Trace.WriteLine("Preparing to call `hg commit`", "Repository Manager");
+            return Execute(CommitCommand.CreateCommand(repoInfo, commitMessage));
         }
 
         public HgResult Add(DirectoryInfo repoInfo, FileInfo[] newFiles)
         {
-            throw new NotImplementedException();
+            Trace.WriteLine("Preparing to call `hg add`", "Repository Manager");
+            return Execute(AddFileCommand.CreateCommand(repoInfo, newFiles));
         }
 
         public HgResult Add(DirectoryInfo repoInfo, DirectoryInfo subDirectory, bool recursively)
         {
-            throw new NotImplementedException();
+            Trace.WriteLine("Preparing to call `hg add`", "Repository Manager");
+            if (recursively) return Execute(AddFileCommand.CreateCommand(repoInfo, subDirectory, SearchOption.AllDirectories, true));
+            return Execute(AddFileCommand.CreateCommand(repoInfo, subDirectory, SearchOption.TopDirectoryOnly, false));
+        }
+
+        /// <summary>
+        /// Runs the command in the engine from inside its repository, where hg looks for it, as
+        /// RepositoryManager's process does; the result is reported as Clone reports it.
+        /// </summary>
+        private HgResult Execute(HgCommandBase command)
+        {
+            string previousDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = command.Repository.FullName;
+            try
+            {
+                var res = _fehg.Execute(command);
+                if (res.ReturnType == null && res.ReturnCode == 0) return HgResult.Success;
+
+                return HgResult.UnspecifiedError;
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previousDirectory;
+            }
         }
     }
 }
