@@ -122,13 +122,13 @@ namespace DORLEDEX.Mercurial
             // without a null check.
             if (this.RecursivelyAll)
             {
-                // -X * will make only the subdirectory direct target itself, otherwise recursively under
+                // Without -X, hg adds everything recursively under the subdirectory
                 builder.Append(String.Format(" \"{0}\"", this.TargetDirectory.FullName));
             }
             else
             {
-                // -X * will make only the subdirectory direct target itself, otherwise recursively under
-                builder.Append(String.Format(" \"{0}\" -X *", this.TargetDirectory.FullName));
+                // -X "<dir>/*/*" leaves out the subfolders, so only the files directly under the subdirectory are added
+                builder.Append(String.Format(" \"{0}\" -X \"{1}\"", this.TargetDirectory.FullName, Path.Combine(this.TargetDirectory.FullName, "*", "*")));
             }
             
             // The dry-run switch is appended after the path and any exclusion, so its position

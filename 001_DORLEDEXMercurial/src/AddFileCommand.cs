@@ -66,8 +66,7 @@ namespace DORLEDEX.Mercurial
         }
 
         /// <summary>
-        /// Patterns take effect only when they are List&lt;string&gt; instances; see
-        /// GetFileArgsViaSearch.
+        /// Creates the command with include and exclude patterns, given as any sequence.
         /// </summary>
         public static AddFileCommand CreateCommand(DirectoryInfo repoInfo, DirectoryInfo searchRoot, SearchOption searchOption, IEnumerable<string> includeSearchPatterns, IEnumerable<string> excludeSearchPatterns, bool includeSubrepositories)
         {
@@ -191,10 +190,9 @@ namespace DORLEDEX.Mercurial
         /// </summary>
         private void GetFileArgsViaSearch(StringBuilder commandArgs)
         {
-            // The "as" cast yields null for any sequence that is not a List<string>, such as an
-            // array or a LINQ query. Such patterns are then skipped.
-            var includes = this.IncludePatterns as List<string>;
-            var excludes = this.ExcludePatterns as List<string>;
+            // Any sequence of patterns is read, whether a list, an array or a LINQ query.
+            var includes = this.IncludePatterns?.ToList();
+            var excludes = this.ExcludePatterns?.ToList();
 
             // In the recursive case hg does the filtering itself from the -I/-X patterns. No file
             // names and no SearchDirectory are appended.

@@ -220,11 +220,12 @@ namespace DORLEDEX.Mercurial
         public HgResult Clone(string repositoryUrl, string username, string password)
         {
             Trace.WriteLine("Preparing to call `hg clone`", "Repository Manager");
-            // The clone target is RepositoryLocation. The username and password arguments are not
-            // passed to the command.
-            HgCommandBase command = CloneCommand.CreateCommand(RepositoryLocation, repositoryUrl);
+            // The clone target is RepositoryLocation.
+            CloneCommand command = CloneCommand.CreateCommand(RepositoryLocation, repositoryUrl);
             if (command == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand object.");
             if (command.Repository == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand.Repository object.");
+            if (!string.IsNullOrEmpty(username) && !string.IsNullOrEmpty(password))
+                command.RepoUrl = new UriBuilder(repositoryUrl) { UserName = username, Password = password }.Uri.OriginalString;
             
             Process proc = RunSynchronousCommand(command);
             IHgCommandResult result = command.GetCommandResult(proc);
@@ -255,7 +256,7 @@ namespace DORLEDEX.Mercurial
         /// <returns></returns>
         public HgResult Pull()
         {
-            Trace.WriteLine("Preparing to call `hg incoming`", "Repository Manager");
+            Trace.WriteLine("Preparing to call `hg pull`", "Repository Manager");
             HgCommandBase command = PullCommand.CreateCommand(RepositoryLocation);
             if (command == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand object.");
             if (command.Repository == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand.Repository object.");

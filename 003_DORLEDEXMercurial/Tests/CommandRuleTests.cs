@@ -72,7 +72,7 @@ namespace DORLEDEX.Mercurial.Tests
             Assert.Equal("add -S -I \"*.txt\" -X \"sub\" \"/repo\" -v", patterns.ToString());
 
             var arrays = AddFileCommand.CreateCommand(Repository, folder, SearchOption.AllDirectories, new[] { "*.txt" }, new[] { "sub" }, false);
-            Assert.Equal("add \"/repo\" -v", arrays.ToString());
+            Assert.Equal("add -I \"*.txt\" -X \"sub\" \"/repo\" -v", arrays.ToString());
         }
 
         [Fact]

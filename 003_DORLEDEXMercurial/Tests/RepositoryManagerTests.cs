@@ -110,9 +110,10 @@ namespace DORLEDEX.Mercurial.Tests
             DirectoryInfo target = Hg.NewFolder();
             using (var server = new HgServer(source))
             {
-                Assert.Equal(HgResult.Success, RepositoryManager.Create(target, Hg.Executable).Clone(server.Url, null, null));
+                Assert.Equal(HgResult.Success, RepositoryManager.Create(target, Hg.Executable).Clone(server.Url, "tester", "secret"));
             }
             Assert.Equal("first", File.ReadAllText(Path.Combine(target.FullName, "first.txt")));
+            Assert.Contains("tester", File.ReadAllText(Path.Combine(target.FullName, ".hg", "hgrc")));
         }
 
         [Fact]
@@ -217,18 +218,22 @@ namespace DORLEDEX.Mercurial.Tests
             Assert.Equal("old", result.ResultData);
         }
 
-        [Fact]
-        public void AddDirectoryCommandAddsTheDirectory()
+        [Theory]
+        [InlineData(false, "A sub dir/a.txt\n? sub dir/inner/b.txt\n")]
+        [InlineData(true, "A sub dir/a.txt\nA sub dir/inner/b.txt\n")]
+        public void AddDirectoryCommandAddsTheDirectory(bool recursively, string status)
         {
             RepositoryManager manager = Hg.NewManager();
             DirectoryInfo sub = manager.RepositoryLocation.CreateSubdirectory("sub dir");
+            sub.CreateSubdirectory("inner");
             File.WriteAllText(Path.Combine(sub.FullName, "a.txt"), "a");
-            AddDirectoryCommand command = AddDirectoryCommand.CreateCommand(manager.RepositoryLocation, sub, true);
+            File.WriteAllText(Path.Combine(sub.FullName, "inner", "b.txt"), "b");
+            AddDirectoryCommand command = AddDirectoryCommand.CreateCommand(manager.RepositoryLocation, sub, recursively);
 
             IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
 
             Assert.Equal(HgResult.AddFileSuccess, result.ExitCode);
-            Assert.Equal("A sub dir/a.txt\n", Hg.Run(manager.RepositoryLocation, "status"));
+            Assert.Equal(status, Hg.Run(manager.RepositoryLocation, "status"));
         }
 
         [Fact]
