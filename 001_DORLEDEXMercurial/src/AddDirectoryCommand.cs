@@ -117,18 +117,18 @@ namespace DORLEDEX.Mercurial
 
             var builder = new StringBuilder(CommandText);
 
-            // The path is wrapped in double quotes so a directory name containing spaces stays one
-            // argument. TargetDirectory must be set before this runs, since FullName is read
-            // without a null check.
+            // The path is quoted so a directory name containing spaces stays one argument, and a
+            // trailing backslash does not escape the closing quote. TargetDirectory must be set
+            // before this runs, since FullName is read without a null check.
             if (this.RecursivelyAll)
             {
                 // Without -X, hg adds everything recursively under the subdirectory
-                builder.Append(String.Format(" \"{0}\"", this.TargetDirectory.FullName));
+                builder.Append(" " + QuoteArgument(this.TargetDirectory.FullName));
             }
             else
             {
                 // -X "<dir>/*/*" leaves out the subfolders, so only the files directly under the subdirectory are added
-                builder.Append(String.Format(" \"{0}\" -X \"{1}\"", this.TargetDirectory.FullName, Path.Combine(this.TargetDirectory.FullName, "*", "*")));
+                builder.Append(String.Format(" {0} -X {1}", QuoteArgument(this.TargetDirectory.FullName), QuoteArgument(Path.Combine(this.TargetDirectory.FullName, "*", "*"))));
             }
             
             // The dry-run switch is appended after the path and any exclusion, so its position
@@ -138,10 +138,15 @@ namespace DORLEDEX.Mercurial
                 builder.Append(" -n");
             }
 
-            // Options built by the base class go last, after the add-specific arguments.
-            // IncludePattern, ExcludePattern, TraverseIntoSubrepositories and Files are not read
-            // here, so any effect they have depends on the base text.
-            builder.Append(base.ToString());
+            if (this.TraverseIntoSubrepositories) builder.Append(" -S");
+            if (!string.IsNullOrEmpty(this.IncludePattern)) builder.Append(" -I " + QuoteArgument(this.IncludePattern));
+            if (!string.IsNullOrEmpty(this.ExcludePattern)) builder.Append(" -X " + QuoteArgument(this.ExcludePattern));
+            if (this.Files != null) foreach (FileInfo file in this.Files) builder.Append(" " + QuoteArgument(file.FullName));
+
+            // Options built by the base class go last, after the add-specific arguments. --cwd
+            // makes the repository path the working folder, not a pattern that would add every
+            // file in it.
+            builder.Append(" --cwd" + base.ToString());
 
             var value = builder.ToString();
 

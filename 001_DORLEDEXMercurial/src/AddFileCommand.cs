@@ -10,7 +10,8 @@ namespace DORLEDEX.Mercurial
 {
     /// <summary>
     /// Builds the argument text for "hg add". Explicit files win over a directory search. With
-    /// neither, only the flags and the base text are emitted.
+    /// neither, only the flags and the base text are emitted. The repository is passed with
+    /// --cwd, so only the chosen files are added.
     /// </summary>
     public class AddFileCommand : HgCommandBase
     {
@@ -35,7 +36,7 @@ namespace DORLEDEX.Mercurial
             Contract.Ensures(Contract.Result<AddFileCommand>() != null);
 
             // Files is kept as given. If it is empty, ToString falls back to SearchDirectory,
-            // which this overload leaves null.
+            // which this overload leaves null, so nothing is added.
             var result = new AddFileCommand(repoInfo) { Files = newFiles };
             return result;
         }
@@ -177,8 +178,12 @@ namespace DORLEDEX.Mercurial
                     result.Append(" " + QuoteArgument(file.FullName));
             else if (SearchDirectory != null)
                 this.GetFileArgsViaSearch(result);
-            // The base text goes after the file arguments.
-            result.Append(base.ToString());
+            else if (this.Files != null)
+                // An empty file list adds nothing: the whole repository is excluded.
+                result.Append(" -X " + QuoteArgument(Repository.FullName));
+            // The base text goes after the file arguments. --cwd makes the repository path the
+            // working folder, not a pattern that would add every file in it.
+            result.Append(" --cwd" + base.ToString());
             string returnStr = result.ToString();
             Contract.Ensures(returnStr != null, "Contract.Result<string>() != null");
             return returnStr;
@@ -194,8 +199,8 @@ namespace DORLEDEX.Mercurial
             var includes = this.IncludePatterns?.ToList();
             var excludes = this.ExcludePatterns?.ToList();
 
-            // In the recursive case hg does the filtering itself from the -I/-X patterns. No file
-            // names and no SearchDirectory are appended.
+            // In the recursive case hg does the filtering itself from the -I/-X patterns, under
+            // the SearchDirectory, which is appended after them.
             if (PatternSearchOption == SearchOption.AllDirectories)
             {
                 if (TraverseSubrepositories)
@@ -212,6 +217,7 @@ namespace DORLEDEX.Mercurial
                         foreach (string s in excludes)
                             commandArgs.Append(" -X " + QuoteArgument(s));
                     }
+                commandArgs.Append(" " + QuoteArgument(this.SearchDirectory.FullName));
             }
 
             // In the flat case files are listed here using .NET wildcard patterns, not hg
@@ -242,6 +248,9 @@ namespace DORLEDEX.Mercurial
                 if (filesToInclude != null)
                     if (filesToInclude.Count > 0)
                         commandArgs.Append(filesToInclude.Aggregate(" ", (x, y) => x + " " + QuoteArgument(y)));
+                    else
+                        // No file was found, so nothing is added: the whole repository is excluded.
+                        commandArgs.Append(" -X " + QuoteArgument(Repository.FullName));
             }
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Diagnostics.Contracts;
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 
 namespace DORLEDEX.Mercurial
 {
@@ -18,6 +20,12 @@ namespace DORLEDEX.Mercurial
         private string _stdout;
         private string _stderr;
         internal readonly Process HgProcess;
+
+        /// <summary>
+        /// The standard output and error of each process that RepositoryManager read while it
+        /// waited for the exit, so that a full pipe cannot stop the process.
+        /// </summary>
+        internal static readonly ConditionalWeakTable<Process, Task<string>[]> ReadOutput = new ConditionalWeakTable<Process, Task<string>[]>();
 
         /// <summary>
         /// Initializes a new HgCommandResultBase object given the native Mercurial process object (<see cref="Process"/>) used to execute the command.
@@ -46,11 +54,12 @@ namespace DORLEDEX.Mercurial
                 if (string.IsNullOrEmpty(_stdout))
                 {
                     // Reading only after exit keeps a getter from blocking on a process that is
-                    // still running.
+                    // still running. Output that was read while waiting is taken from ReadOutput.
                     if (HgProcess.HasExited)
                     {
+                        Task<string>[] read;
                         StreamReader data = HgProcess.StandardOutput;
-                        _stdout = data.ReadToEnd();
+                        _stdout = ReadOutput.TryGetValue(HgProcess, out read) ? read[0].Result : data.ReadToEnd();
                     }
                 }
 
@@ -69,8 +78,9 @@ namespace DORLEDEX.Mercurial
                 {
                     if (HgProcess.HasExited)
                     {
+                        Task<string>[] read;
                         StreamReader data = HgProcess.StandardError;
-                        _stderr = data.ReadToEnd();
+                        _stderr = ReadOutput.TryGetValue(HgProcess, out read) ? read[1].Result : data.ReadToEnd();
                     }
                 }
 

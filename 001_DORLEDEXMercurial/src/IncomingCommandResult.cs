@@ -34,9 +34,10 @@ namespace DORLEDEX.Mercurial
         {
             get
             {
-                // Decided from the output text, not the exit code. Any other wording or language
-                // of that message makes this report true.
-                return !ResultData.Contains("no changes found");
+                // Only an incoming that exits with 0 can have changes; a failed one, such as one
+                // without a default path, has none. The output text is checked as well, so any
+                // other wording or language of that message makes this report true.
+                return ExitCode == HgResult.CommitFileSuccess && !ResultData.Contains("no changes found");
             }
         }
     }

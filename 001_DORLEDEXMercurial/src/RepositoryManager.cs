@@ -36,8 +36,8 @@ namespace DORLEDEX.Mercurial
             // drive. Each later step runs only when the earlier one gave null or an empty string.
             if (string.IsNullOrEmpty(providedPathOrDefaults)) providedPathOrDefaults = SearchPathForHg();
             if (string.IsNullOrEmpty(providedPathOrDefaults)) providedPathOrDefaults = SearchFileSystemForHgPath();
-            // If every search fails, the path here is empty, and FileInfo throws on an empty path
-            // instead of letting Create return null.
+            // If every search fails, the path here is empty, and Create returns null.
+            if (string.IsNullOrEmpty(providedPathOrDefaults)) return null;
             FileInfo executableInfo = new FileInfo(providedPathOrDefaults);
             // Create returns null when the resolved file does not exist. Callers must check for
             // null before they use the manager.
@@ -69,9 +69,8 @@ namespace DORLEDEX.Mercurial
                 try
                 {
                     // This scans every directory on the drive, so it can be very slow on large
-                    // disks. A single folder that cannot be read throws and ends the scan of that
-                    // whole drive.
-                    string[] allMatchingFiles = Directory.GetFiles(d.RootDirectory.FullName, Settings.Default.ExecutableName, SearchOption.AllDirectories);
+                    // disks. Folders that cannot be read are skipped.
+                    string[] allMatchingFiles = Directory.GetFiles(d.RootDirectory.FullName, Settings.Default.ExecutableName, new EnumerationOptions { RecurseSubdirectories = true, AttributesToSkip = 0 });
                     // A drive with two or more copies gives no result. A later drive with exactly
                     // one copy overwrites an earlier find, so the last such drive wins.
                     if (allMatchingFiles.Length == 1) foundIt = allMatchingFiles[0];
@@ -181,9 +180,9 @@ namespace DORLEDEX.Mercurial
             else
             {
                 result.Start();
-                // Output is read only after the process exits. A command that writes more than the
-                // pipe buffer can block here, because nothing drains stdout or stderr while
-                // waiting.
+                // Both streams are read while waiting, so a command that writes more than the pipe
+                // buffer holds does not block. The results take the text from ReadOutput.
+                HgCommandResultBase.ReadOutput.Add(result, new[] { result.StandardOutput.ReadToEndAsync(), result.StandardError.ReadToEndAsync() });
                 result.WaitForExit();
             }
             return result;
@@ -203,7 +202,7 @@ namespace DORLEDEX.Mercurial
             if (command == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand object.");
             if (command.Repository == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand.Repository object.");
 
-            Process proc = RunSynchronousCommand(command);
+            using Process proc = RunSynchronousCommand(command);
             IHgCommandResult result = command.GetCommandResult(proc);
             // A null result, which command classes return while the process is still running, is
             // reported as exit code -1.
@@ -227,7 +226,7 @@ namespace DORLEDEX.Mercurial
             if (!string.IsNullOrEmpty(username) && !string.IsNullOrEmpty(password))
                 command.RepoUrl = new UriBuilder(repositoryUrl) { UserName = username, Password = password }.Uri.OriginalString;
             
-            Process proc = RunSynchronousCommand(command);
+            using Process proc = RunSynchronousCommand(command);
             IHgCommandResult result = command.GetCommandResult(proc);
             return result == null ? (HgResult) (-1) : result.ExitCode;
         }
@@ -261,7 +260,7 @@ namespace DORLEDEX.Mercurial
             if (command == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand object.");
             if (command.Repository == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand.Repository object.");
 
-            Process proc = RunSynchronousCommand(command);
+            using Process proc = RunSynchronousCommand(command);
             IHgCommandResult result = command.GetCommandResult(proc);
             return result == null ? (HgResult) (-1) : result.ExitCode;
         }
@@ -281,7 +280,7 @@ namespace DORLEDEX.Mercurial
             if (command == null) throw new NullReferenceException("RunSynchronousCommand requires a valid CommitCommand object.");
             if (command.Repository == null) throw new NullReferenceException("RunSynchronousCommand requires a valid CommitCommand.Repository object.");
 
-            Process proc = RunSynchronousCommand(command);
+            using Process proc = RunSynchronousCommand(command);
             IHgCommandResult result = command.GetCommandResult(proc);
             // ResultData is passed but never used by the format string, so it is not read here.
             if (result.ExitCode == HgResult.CommitFileSuccess) Trace.WriteLine(string.Format("({0}) Success!", result.ExitCode, result.ResultData), "Repository Manager");
@@ -307,7 +306,7 @@ namespace DORLEDEX.Mercurial
             if (command == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand object.");
             if (command.Repository == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand.Repository object.");
 
-            Process proc = RunSynchronousCommand(command);
+            using Process proc = RunSynchronousCommand(command);
             IHgCommandResult result = command.GetCommandResult(proc);
             return result == null ? (HgResult) (-1) : result.ExitCode;
         }
@@ -330,7 +329,7 @@ namespace DORLEDEX.Mercurial
             if (command == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand object.");
             if (command.Repository == null) throw new NullReferenceException("RunSynchronousCommand requires a valid InitCommand.Repository object.");
 
-            Process proc = RunSynchronousCommand(command);
+            using Process proc = RunSynchronousCommand(command);
             IHgCommandResult result = command.GetCommandResult(proc);
             // This dereferences the result without a null check, unlike the file-array overload.
             return result.ExitCode;

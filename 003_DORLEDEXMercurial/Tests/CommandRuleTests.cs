@@ -58,7 +58,7 @@ namespace DORLEDEX.Mercurial.Tests
 
             var files = AddFileCommand.CreateCommand(Repository, new[] { new FileInfo(a) });
             files.SearchDirectory = folder;
-            Assert.Equal("add \"" + a + "\" \"/repo\" -v", files.ToString());
+            Assert.Equal("add \"" + a + "\" --cwd \"/repo\" -v", files.ToString());
 
             string flat = AddFileCommand.CreateCommand(Repository, folder, SearchOption.TopDirectoryOnly, false).ToString();
             Assert.Contains("\"" + a + "\"", flat);
@@ -66,13 +66,25 @@ namespace DORLEDEX.Mercurial.Tests
             Assert.DoesNotContain("c.txt", flat);
 
             var filtered = AddFileCommand.CreateCommand(Repository, folder, SearchOption.TopDirectoryOnly, new List<string> { "*.*" }, new List<string> { "*.log" }, false);
-            Assert.Equal("add  \"" + a + "\" \"/repo\" -v", filtered.ToString());
+            Assert.Equal("add  \"" + a + "\" --cwd \"/repo\" -v", filtered.ToString());
 
             var patterns = AddFileCommand.CreateCommand(Repository, folder, SearchOption.AllDirectories, new List<string> { "*.txt" }, new List<string> { "sub" }, true);
-            Assert.Equal("add -S -I \"*.txt\" -X \"sub\" \"/repo\" -v", patterns.ToString());
+            Assert.Equal("add -S -I \"*.txt\" -X \"sub\" \"" + folder.FullName + "\" --cwd \"/repo\" -v", patterns.ToString());
 
             var arrays = AddFileCommand.CreateCommand(Repository, folder, SearchOption.AllDirectories, new[] { "*.txt" }, new[] { "sub" }, false);
-            Assert.Equal("add -I \"*.txt\" -X \"sub\" \"/repo\" -v", arrays.ToString());
+            Assert.Equal("add -I \"*.txt\" -X \"sub\" \"" + folder.FullName + "\" --cwd \"/repo\" -v", arrays.ToString());
+        }
+
+        [Fact]
+        public void AddDirectoryCommandWritesEachSettingAndQuotesTheTarget()
+        {
+            AddDirectoryCommand command = AddDirectoryCommand.CreateCommand(Repository, new DirectoryInfo("/repo/dir\\"), true);
+            command.IncludePattern = "*.txt";
+            command.ExcludePattern = "*.log";
+            command.TraverseIntoSubrepositories = true;
+            command.Files = new List<FileInfo> { new FileInfo("/repo/a b.txt") };
+
+            Assert.Equal("add \"/repo/dir\\\\\" -S -I \"*.txt\" -X \"*.log\" \"/repo/a b.txt\" --cwd \"/repo\" -v", command.ToString());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace DORLEDEX.Mercurial.Tests
@@ -58,15 +59,17 @@ namespace DORLEDEX.Mercurial.Tests
             DirectoryInfo repository = manager.RepositoryLocation;
             var files = new[] { new FileInfo(Path.Combine(repository.FullName, "a b.txt")), new FileInfo(Path.Combine(repository.FullName, "c.txt")) };
             foreach (FileInfo file in files) File.WriteAllText(file.FullName, file.Name);
+            File.WriteAllText(Path.Combine(repository.FullName, "other.txt"), "other");
 
+            Assert.Equal(HgResult.AddFileSuccess, manager.Add(repository, new FileInfo[0]));
             Assert.Equal(HgResult.AddFileSuccess, manager.Add(repository, files));
-            Assert.Equal("A a b.txt\nA c.txt\n", Hg.Run(repository, "status"));
+            Assert.Equal("A a b.txt\nA c.txt\n? other.txt\n", Hg.Run(repository, "status"));
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void AddDirectoryAddsItsFiles(bool recursively)
+        [InlineData(false, "A sub/top.txt\n? other.txt\n? sub/deeper/low.txt\n")]
+        [InlineData(true, "A sub/deeper/low.txt\nA sub/top.txt\n? other.txt\n")]
+        public void AddDirectoryAddsItsFiles(bool recursively, string status)
         {
             RepositoryManager manager = Hg.NewManager();
             DirectoryInfo repository = manager.RepositoryLocation;
@@ -74,9 +77,11 @@ namespace DORLEDEX.Mercurial.Tests
             sub.CreateSubdirectory("deeper");
             File.WriteAllText(Path.Combine(sub.FullName, "top.txt"), "top");
             File.WriteAllText(Path.Combine(sub.FullName, "deeper", "low.txt"), "low");
+            File.WriteAllText(Path.Combine(repository.FullName, "other.txt"), "other");
 
+            Assert.Equal(HgResult.AddFileSuccess, manager.Add(repository, repository.CreateSubdirectory("empty"), recursively));
             Assert.Equal(HgResult.AddFileSuccess, manager.Add(repository, sub, recursively));
-            Assert.Contains("A sub/top.txt\n", Hg.Run(repository, "status"));
+            Assert.Equal(status, Hg.Run(repository, "status"));
         }
 
         [Fact]
@@ -135,6 +140,7 @@ namespace DORLEDEX.Mercurial.Tests
             Assert.False(clone.Incoming().HasChanges);
             Hg.Commit(source, "second.txt", "second");
             Assert.True(clone.Incoming().HasChanges);
+            Assert.False(Hg.NewManager().Incoming().HasChanges);
         }
 
         [Fact]
@@ -207,28 +213,35 @@ namespace DORLEDEX.Mercurial.Tests
         public void CatCommandPrintsARevision()
         {
             RepositoryManager manager = Hg.NewManager();
-            Hg.Commit(manager.RepositoryLocation, "a.txt", "old");
+            string old = new string('o', 300000);
+            Hg.Commit(manager.RepositoryLocation, "a.txt", old);
             File.WriteAllText(Path.Combine(manager.RepositoryLocation.FullName, "a.txt"), "new");
             CatCommand command = CatCommand.CreateCommand(manager.RepositoryLocation);
             command.Revision = "0";
 
-            IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
+            // More output than a pipe holds; the wait is bounded so that a hang fails the test.
+            Task<Process> run = Task.Run(() => manager.RunSynchronousCommand(command));
+            Assert.True(run.Wait(TimeSpan.FromSeconds(60)), "hg cat did not finish");
+            IHgCommandResult result = command.GetCommandResult(run.Result);
 
             Assert.Equal((HgResult)900, result.ExitCode);
-            Assert.Equal("old", result.ResultData);
+            Assert.Equal(old, result.ResultData);
         }
 
         [Theory]
-        [InlineData(false, "A sub dir/a.txt\n? sub dir/inner/b.txt\n")]
-        [InlineData(true, "A sub dir/a.txt\nA sub dir/inner/b.txt\n")]
-        public void AddDirectoryCommandAddsTheDirectory(bool recursively, string status)
+        [InlineData(false, null, "A sub dir/a.txt\n? other.txt\n? sub dir/inner/b.txt\n")]
+        [InlineData(true, null, "A sub dir/a.txt\nA sub dir/inner/b.txt\n? other.txt\n")]
+        [InlineData(true, "**/b.txt", "A sub dir/a.txt\n? other.txt\n? sub dir/inner/b.txt\n")]
+        public void AddDirectoryCommandAddsTheDirectory(bool recursively, string exclude, string status)
         {
             RepositoryManager manager = Hg.NewManager();
             DirectoryInfo sub = manager.RepositoryLocation.CreateSubdirectory("sub dir");
             sub.CreateSubdirectory("inner");
             File.WriteAllText(Path.Combine(sub.FullName, "a.txt"), "a");
             File.WriteAllText(Path.Combine(sub.FullName, "inner", "b.txt"), "b");
+            File.WriteAllText(Path.Combine(manager.RepositoryLocation.FullName, "other.txt"), "other");
             AddDirectoryCommand command = AddDirectoryCommand.CreateCommand(manager.RepositoryLocation, sub, recursively);
+            command.ExcludePattern = exclude;
 
             IHgCommandResult result = command.GetCommandResult(manager.RunSynchronousCommand(command));
 
