@@ -4,6 +4,7 @@ using System.IO;
 using IniParser;
 using IniParser.Model;
 using DORLEDEX.Mercurial.IronMercurial;
+using DORLEDEX.Mercurial.IronMercurial.Properties;
 
 namespace DORLEDEX.Mercurial
 {
@@ -19,7 +20,9 @@ namespace DORLEDEX.Mercurial
 
         public IronMercurialRepositoryManager()
         {
-            _fehg = new IronMercurialService(@"C:\Projects\Mercurial\DORLEDEX.Mercurial.IronMercurial\Run");
+            // The Run folder comes from the settings, so a machine without the default one can
+            // name its own.
+            _fehg = new IronMercurialService(Settings.Default.RunPath);
         }
 
         public static IronMercurialRepositoryManager Create(DirectoryInfo repoLocation)

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using DORLEDEX.Mercurial.IronMercurial;
 using Xunit;
@@ -29,7 +30,7 @@ namespace DORLEDEX.Mercurial.Tests
 
         private static IronMercurialRepositoryManager NewClone(DirectoryInfo source)
         {
-            var clone = IronMercurialRepositoryManager.Create(new DirectoryInfo(Path.Combine(Hg.NewFolder().FullName, "clone")));
+            var clone = IronMercurialRepositoryManager.Create(new DirectoryInfo(Path.Combine(Hg.NewFolder().FullName, "a clone")));
             Assert.Equal(HgResult.Success, clone.Clone(source.FullName));
             return clone;
         }
@@ -44,6 +45,24 @@ namespace DORLEDEX.Mercurial.Tests
             Assert.Equal(0, result.ReturnCode);
             Assert.Null(result.ReturnType);
             Assert.True(Directory.Exists(Path.Combine(target.FullName, ".hg")));
+        }
+
+        [Fact]
+        public void TheManagerTakesItsRunFolderFromTheSettings()
+        {
+            DirectoryInfo run = Hg.NewFolder();
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "hg.py"), Path.Combine(run.FullName, @"Scripts\hg.py"));
+            Directory.Delete(ManagerRunPath, true);
+            var settings = (SettingsBase)new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType("DORLEDEX.Mercurial.IronMercurial", "DORLEDEX.Mercurial.IronMercurial.Properties.Settings").GetStaticProperty("Default");
+            settings["RunPath"] = run.FullName;
+            try
+            {
+                NewManager();
+            }
+            finally
+            {
+                settings["RunPath"] = ManagerRunPath;
+            }
         }
 
         [Fact]
@@ -130,8 +149,8 @@ namespace DORLEDEX.Mercurial.Tests
             File.WriteAllText(Path.Combine(manager.RepositoryLocation.FullName, "a.txt"), "a");
             Hg.Run(manager.RepositoryLocation, "add");
 
-            Assert.Equal(HgResult.Success, manager.CommitAllChanges(manager.RepositoryLocation, "Add a"));
-            Assert.Equal("Add a", Hg.Run(manager.RepositoryLocation, "log", "-T", "{desc}"));
+            Assert.Equal(HgResult.Success, manager.CommitAllChanges(manager.RepositoryLocation, "Say \"hello\" to C:\\dir\\"));
+            Assert.Equal("Say \"hello\" to C:\\dir\\", Hg.Run(manager.RepositoryLocation, "log", "-T", "{desc}"));
             Assert.Equal(HgResult.UnspecifiedError, manager.CommitAllChanges(manager.RepositoryLocation, "Nothing"));
         }
 

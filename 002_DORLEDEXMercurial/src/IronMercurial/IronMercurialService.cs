@@ -105,9 +105,9 @@ namespace DORLEDEX.Mercurial.IronMercurial
 
         public CommandResult Execute(IHgCommand command)
         {
-            // Splitting on spaces means an argument that contains a space, such as a quoted path,
-            // reaches the script as several words.
-            string[] argv = command.ToString().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            // The text is split into arguments as the commands quote them, so a quoted path that
+            // contains a space reaches the script as one word.
+            string[] argv = SplitArguments(command.ToString());
 
             // By Python convention argv[0] is the script path, and the command's words follow it.
             var _Argv = new List { Path.Combine(_runPath.FullName, @"Scripts\hg.py") };
@@ -162,6 +162,42 @@ namespace DORLEDEX.Mercurial.IronMercurial
             }
 
             return ex.Message;
+        }
+
+        /// <summary>
+        /// Splits command text on spaces outside double quotes, by the Windows rules that the
+        /// commands quote by: backslashes are literal except before a quote, where each pair
+        /// gives one backslash and an odd one escapes the quote.
+        /// </summary>
+        private static string[] SplitArguments(string commandText)
+        {
+            var arguments = new List<string>();
+            var argument = new StringBuilder();
+            bool quoted = false, started = false;
+            int backslashes = 0;
+            foreach (char c in commandText + " ")
+            {
+                if (c == '\\')
+                {
+                    backslashes++;
+                    started = true;
+                    continue;
+                }
+                argument.Append('\\', c == '"' ? backslashes / 2 : backslashes);
+                bool escaped = backslashes % 2 == 1;
+                backslashes = 0;
+                if (c == ' ' && !quoted)
+                {
+                    if (started) arguments.Add(argument.ToString());
+                    argument.Clear();
+                    started = false;
+                    continue;
+                }
+                if (c == '"' && !escaped) quoted = !quoted;
+                else argument.Append(c);
+                started = true;
+            }
+            return arguments.ToArray();
         }
 
         private List<string> GetPythonPaths()
